@@ -38,12 +38,15 @@ namespace JYModel
             id = 250;
             for (int i = 0; i < 5; i++)
             {
+                // A fresh object for each slot: the forms' 复制 can leave one instance in two slots.
+                SerialConfig[i] = new CSerialConfigModel();
                 SerialConfig[i].Update(info, index + id);
                 id += 8;
             }
             id = 300;
             for (int i = 0; i < CSocketConfigModel.socketnum; i++)
 			{
+                SocketModel[i] = new CSocketConfigModel();
                 SocketModel[i].Update(info, index + id);
                 id += 50;
 			}

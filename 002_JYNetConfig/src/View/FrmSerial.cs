@@ -168,6 +168,7 @@ namespace JYNetConfig.View
                 {
                     //复制成功自动转到下一个通道
                     listserialmodel[cbxChannel.SelectedIndex + 1] = model;
+                    ShowDataTable(cbxChannel.SelectedIndex + 1, model);
                     // Raises SelectedIndexChanged, which loads the copied model into the editors.
                     // Both entries hold the same instance, but Update always stores a new one.
                     cbxChannel.SelectedIndex++;
