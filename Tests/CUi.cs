@@ -49,10 +49,32 @@ namespace JYNetConfig.Tests
             return (T)root.Controls.Find(name, true)[0];
         }
 
-        public static void Click(Control root, string name)
+        /// <summary>
+        /// Clicks the button; a message box that the click shows is closed, and its caption
+        /// returned. Null where none shows.
+        /// </summary>
+        public static string Click(Control root, string name)
         {
-            Find<Button>(root, name).PerformClick();
-            Application.DoEvents();
+            string shown = null;
+            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                closer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.Modal)
+                        {
+                            shown = f.Text;
+                            f.Close();
+                            return;
+                        }
+                    }
+                };
+                closer.Start();
+                Find<Button>(root, name).PerformClick();
+                Application.DoEvents();
+            }
+            return shown;
         }
 
         public string DebugText

@@ -42,7 +42,7 @@ namespace JYNetConfig.Tests
 
                 CUi.Find<TextBox>(net, "txtremoteip").Text = "lost.example";
                 CUi.Find<TextBox>(net, "txtport").Text = "";
-                CUi.Click(net, "btnUpdate");
+                Assert.NotNull(CUi.Click(net, "btnUpdate"));
                 Assert.Same(stored, Model.SocketModel[1]);
                 Assert.Equal("udp.example", stored.remotename);
                 Assert.Equal("udp.example", row.Cells["colDomainName"].Value);
@@ -55,7 +55,13 @@ namespace JYNetConfig.Tests
             using (CUi ui = new CUi())
             {
                 Form net = ui.Page("FrmNet");
-                EditChannel(net, 0, 1, "dev.example", "8080");
+                EditChannel(net, 0, 1, "dev.example", "80x");
+                Assert.NotNull(CUi.Click(net, "btnCopy"));
+                Assert.Equal(0, CUi.Find<ComboBox>(net, "cbxChannel").SelectedIndex);
+                Assert.Equal("dev.example", CUi.Find<TextBox>(net, "txtremoteip").Text);
+                Assert.Equal("", Model.SocketModel[1].remotename);
+
+                CUi.Find<TextBox>(net, "txtremoteport").Text = "8080";
                 CUi.Click(net, "btnCopy");
 
                 Assert.Equal(1, CUi.Find<ComboBox>(net, "cbxChannel").SelectedIndex);

@@ -207,7 +207,7 @@ namespace JYNetConfig.View
                 model.LinkMode = (byte)cbxLinkmode.SelectedIndex;
                 model.remotename = txtremoteip.Text;
                 // Convert.ToUInt16 throws on empty, non-numeric or over-65535 text. The catch then
-                // drops the whole edit without storing or reporting anything.
+                // stores nothing and tells the user, whose edit stays in the editors.
                 model.remoteport = Convert.ToUInt16(txtremoteport.Text);
                 model.port = Convert.ToUInt16(txtport.Text);
                 model.conntime = Convert.ToUInt16(txtConntime.Text);
@@ -219,8 +219,9 @@ namespace JYNetConfig.View
                 listsocketmodel[cbxChannel.SelectedIndex] = model;
                 ShowDataTable(cbxChannel.SelectedIndex, model);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("参数有误，未保存：" + ex.Message);
             }
         }
 
@@ -243,8 +244,10 @@ namespace JYNetConfig.View
                 listsocketmodel[cbxChannel.SelectedIndex] = model;
                 ShowDataTable(cbxChannel.SelectedIndex, model);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("参数有误，未保存：" + ex.Message);
+                return;
             }
             int idx = cbxChannel.SelectedIndex;
             if (idx < 0)
@@ -290,6 +293,11 @@ namespace JYNetConfig.View
                 {
                     dgvmain.Rows[dev].Cells["colDomainName"].Value = model.remotename;
                     dgvmain.Rows[dev].Cells["colRemotePort"].Value = model.remoteport.ToString();
+                }
+                else
+                {
+                    dgvmain.Rows[dev].Cells["colDomainName"].Value = "";
+                    dgvmain.Rows[dev].Cells["colRemotePort"].Value = "";
                 }
                 if (model.workmode == 2)
                 {
@@ -340,10 +348,10 @@ namespace JYNetConfig.View
                 var models = listsocketmodel;
                 if (models == null)
                 {
-                    models = new List<JYModel.CSocketConfigModel>();
+                    models = listsocketmodel = JYCommon.SysRun.svr.clientinfo.model.SocketModel = new List<JYModel.CSocketConfigModel>();
                 }
                 // A wrong-sized list is cleared in place, so the shared list is reset to defaults
-                // too. A null list is replaced by a local one that is only displayed.
+                // too. A null list is replaced by a new one, which the shared model holds too.
                 if (models.Count != JYModel.CSocketConfigModel.socketnum)
                 {
                     models.Clear();
