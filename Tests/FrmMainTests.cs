@@ -95,6 +95,13 @@ namespace JYNetConfig.Tests
                 Assert.Equal(1, Model.SerialConfig[3].stopbit);
                 Assert.Equal("115200", grid.Rows[3].Cells["ColBaud"].Value);
                 Assert.Equal("2", grid.Rows[3].Cells["ColStopBits"].Value);
+
+                // A refresh while the shared list is null gives it a new one that edits go to.
+                Model.SerialConfig = null;
+                CJYDelegateThread.RaiseSerialInfoThread();
+                CUi.Find<ComboBox>(serial, "cbxBaudRate").SelectedIndex = 5;
+                Assert.Null(CUi.Click(serial, "btnUpdate"));
+                Assert.Equal(5, Model.SerialConfig[3].baudrate);
             }
         }
 

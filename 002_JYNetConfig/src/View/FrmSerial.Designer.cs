@@ -225,7 +225,7 @@ namespace JYNetConfig.View
             // 
             this.cbxBaudRate.FormattingEnabled = true;
             this.cbxBaudRate.Items.AddRange(new object[] {
-            "9600",
+            "1200",
             "2400",
             "4800",
             "9600",

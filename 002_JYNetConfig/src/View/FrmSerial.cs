@@ -146,8 +146,9 @@ namespace JYNetConfig.View
 
                 ShowDataTable(cbxChannel.SelectedIndex, model);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("参数有误，未保存：" + ex.Message);
             }
         }
         private void btnCopy_Click(object sender, EventArgs e)
@@ -174,8 +175,9 @@ namespace JYNetConfig.View
                     cbxChannel.SelectedIndex++;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("参数有误，未保存：" + ex.Message);
             }
         }
         private void ShowDataTable(int dev, CSerialConfigModel model)
@@ -226,7 +228,7 @@ namespace JYNetConfig.View
                 List<CSerialConfigModel> list = SysRun.svr.clientinfo.model.SerialConfig;
                 if (list == null)
                 {
-                    list = new List<CSerialConfigModel>();
+                    list = listserialmodel = SysRun.svr.clientinfo.model.SerialConfig = new List<CSerialConfigModel>();
                 }
                 // Any count other than five is replaced with five default models; the list is
                 // shared, so this resets it for every other user.
