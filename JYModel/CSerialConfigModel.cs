@@ -10,7 +10,7 @@ namespace JYModel
     {
         public byte baudrate;
         public byte parity;
-        public byte datebits;
+        public byte databits;
         public byte stopbit;
         /// <summary>
         /// 0xff appears to mean no channel is linked until a device block is read.
@@ -27,7 +27,7 @@ namespace JYModel
             if (info.Length < index + 6) return 0;
             baudrate = info[index];
             parity = info[index + 1];
-            datebits = info[index + 2];
+            databits = info[index + 2];
             stopbit = info[index + 3];
             netchannel = info[index + 4];
             serialchannel = info[index + 5];
@@ -35,7 +35,7 @@ namespace JYModel
         }
         public byte[] ToByte()
         {
-            List<byte> info = new List<byte> { baudrate, parity, datebits, stopbit, netchannel, serialchannel };
+            List<byte> info = new List<byte> { baudrate, parity, databits, stopbit, netchannel, serialchannel };
             return info.ToArray();
         }
     }

@@ -25,7 +25,7 @@ namespace JYNetConfig.View
             this.cbxNetChannel = new System.Windows.Forms.CheckedListBox();
             this.cbxSerialChannel = new System.Windows.Forms.CheckedListBox();
             this.cbxParity = new System.Windows.Forms.ComboBox();
-            this.cbxDateBits = new System.Windows.Forms.ComboBox();
+            this.cbxDataBits = new System.Windows.Forms.ComboBox();
             this.label3 = new System.Windows.Forms.Label();
             this.cbxBaudRate = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
@@ -41,7 +41,7 @@ namespace JYNetConfig.View
             this.ColChannel = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColBaud = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColParity = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.ColDateBits = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColDataBits = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColStopBits = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColNetChannel = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColSerialChannel = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -62,7 +62,7 @@ namespace JYNetConfig.View
             this.ColChannel,
             this.ColBaud,
             this.ColParity,
-            this.ColDateBits,
+            this.ColDataBits,
             this.ColStopBits,
             this.ColNetChannel,
             this.ColSerialChannel});
@@ -105,7 +105,7 @@ namespace JYNetConfig.View
             // 
             this.groupBox1.Controls.Add(this.grpsel);
             this.groupBox1.Controls.Add(this.cbxParity);
-            this.groupBox1.Controls.Add(this.cbxDateBits);
+            this.groupBox1.Controls.Add(this.cbxDataBits);
             this.groupBox1.Controls.Add(this.label3);
             this.groupBox1.Controls.Add(this.cbxBaudRate);
             this.groupBox1.Controls.Add(this.label1);
@@ -200,16 +200,16 @@ namespace JYNetConfig.View
             this.cbxParity.Size = new System.Drawing.Size(101, 20);
             this.cbxParity.TabIndex = 25;
             // 
-            // cbxDateBits
+            // cbxDataBits
             // 
-            this.cbxDateBits.FormattingEnabled = true;
-            this.cbxDateBits.Items.AddRange(new object[] {
+            this.cbxDataBits.FormattingEnabled = true;
+            this.cbxDataBits.Items.AddRange(new object[] {
             "8",
             "7"});
-            this.cbxDateBits.Location = new System.Drawing.Point(95, 104);
-            this.cbxDateBits.Name = "cbxDateBits";
-            this.cbxDateBits.Size = new System.Drawing.Size(101, 20);
-            this.cbxDateBits.TabIndex = 23;
+            this.cbxDataBits.Location = new System.Drawing.Point(95, 104);
+            this.cbxDataBits.Name = "cbxDataBits";
+            this.cbxDataBits.Size = new System.Drawing.Size(101, 20);
+            this.cbxDataBits.TabIndex = 23;
             // 
             // label3
             // 
@@ -366,11 +366,11 @@ namespace JYNetConfig.View
             this.ColParity.Name = "ColParity";
             this.ColParity.ReadOnly = true;
             // 
-            // ColDateBits
+            // ColDataBits
             // 
-            this.ColDateBits.HeaderText = "数据位";
-            this.ColDateBits.Name = "ColDateBits";
-            this.ColDateBits.ReadOnly = true;
+            this.ColDataBits.HeaderText = "数据位";
+            this.ColDataBits.Name = "ColDataBits";
+            this.ColDataBits.ReadOnly = true;
             // 
             // ColStopBits
             // 
@@ -421,7 +421,7 @@ namespace JYNetConfig.View
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.ComboBox cbxParity;
-        private System.Windows.Forms.ComboBox cbxDateBits;
+        private System.Windows.Forms.ComboBox cbxDataBits;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.ComboBox cbxBaudRate;
         private System.Windows.Forms.Label label1;
@@ -441,7 +441,7 @@ namespace JYNetConfig.View
         private System.Windows.Forms.DataGridViewTextBoxColumn ColChannel;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColBaud;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColParity;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColDateBits;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColDataBits;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColStopBits;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColNetChannel;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColSerialChannel;

@@ -138,7 +138,7 @@ namespace JYNetConfig.View
                 // The model stores combo indices, not the actual baud rate or bit counts.
                 model.baudrate = (byte)cbxBaudRate.SelectedIndex;
                 model.parity = (byte)cbxParity.SelectedIndex;
-                model.datebits = (byte)cbxDateBits.SelectedIndex;
+                model.databits = (byte)cbxDataBits.SelectedIndex;
                 model.stopbit = (byte)cbxStopBit.SelectedIndex;
                 model.netchannel = (byte)GetCheckListBox(cbxNetChannel);
                 model.serialchannel = (byte)GetCheckListBox(cbxSerialChannel);
@@ -158,7 +158,7 @@ namespace JYNetConfig.View
                 CSerialConfigModel model = new CSerialConfigModel();
                 model.baudrate = (byte)cbxBaudRate.SelectedIndex;
                 model.parity = (byte)cbxParity.SelectedIndex;
-                model.datebits = (byte)cbxDateBits.SelectedIndex;
+                model.databits = (byte)cbxDataBits.SelectedIndex;
                 model.stopbit = (byte)cbxStopBit.SelectedIndex;
                 model.netchannel = (byte)GetCheckListBox(cbxNetChannel);
                 model.serialchannel = (byte)GetCheckListBox(cbxSerialChannel);
@@ -196,7 +196,7 @@ namespace JYNetConfig.View
                 // An out-of-range stored index falls back to item 0 instead of throwing.
                 this.dgvmain.Rows[dev].Cells["ColBaud"].Value = cbxBaudRate.Items[(model.baudrate < cbxBaudRate.Items.Count) ? model.baudrate : 0].ToString();
                 this.dgvmain.Rows[dev].Cells["ColParity"].Value = cbxParity.Items[(model.parity < cbxParity.Items.Count) ? model.parity : 0].ToString();
-                this.dgvmain.Rows[dev].Cells["ColDateBits"].Value = cbxDateBits.Items[(model.datebits < cbxDateBits.Items.Count) ? model.datebits : 0].ToString();
+                this.dgvmain.Rows[dev].Cells["ColDataBits"].Value = cbxDataBits.Items[(model.databits < cbxDataBits.Items.Count) ? model.databits : 0].ToString();
                 this.dgvmain.Rows[dev].Cells["ColStopBits"].Value = cbxStopBit.Items[(model.stopbit < cbxStopBit.Items.Count) ? model.stopbit : 0].ToString();
                 this.dgvmain.Rows[dev].Cells["ColNetChannel"].Value = GetCheckListBoxStr(model.netchannel);
                 this.dgvmain.Rows[dev].Cells["ColSerialChannel"].Value = GetCheckListBoxStr(model.serialchannel);
@@ -211,7 +211,7 @@ namespace JYNetConfig.View
             {
                 cbxBaudRate.SelectedIndex = (model.baudrate < cbxBaudRate.Items.Count) ? model.baudrate : 0;
                 cbxParity.SelectedIndex = (model.parity < cbxParity.Items.Count) ? model.parity : 0;
-                cbxDateBits.SelectedIndex = (model.datebits < cbxDateBits.Items.Count) ? model.datebits : 0;
+                cbxDataBits.SelectedIndex = (model.databits < cbxDataBits.Items.Count) ? model.databits : 0;
                 cbxStopBit.SelectedIndex = (model.stopbit < cbxStopBit.Items.Count) ? model.stopbit : 0;
                 SetCheckListBox(cbxNetChannel, model.netchannel);
                 SetCheckListBox(cbxSerialChannel, model.serialchannel);
