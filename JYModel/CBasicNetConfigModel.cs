@@ -55,9 +55,9 @@ namespace JYModel
             hearttime = CHex.bytetou16(info, index + 10);
             // Bit 0x80 of the length byte marks the string type and the low five bits give its
             // length, so at most 31 bytes are read.
-            registerinfotype = (info[index + 20] & 0x80) == 0x80 ? true : false;
+            registerinfotype = (info[index + 20] & 0x80) == 0x80;
             registerinfo = CHex.HextoString(info, index + 21, info[index + 20] & 0x1f, registerinfotype);
-            heartinfotype = (info[index + 60] & 0x80) == 0x80 ? true : false;
+            heartinfotype = (info[index + 60] & 0x80) == 0x80;
             heartinfo = CHex.HextoString(info, index + 61, info[index + 60] & 0x1f, heartinfotype);
             // Offsets 100 and 102 fall after the 32-byte heart field at 60 plus 8 padding bytes;
             // keep ToByte padding in step.
