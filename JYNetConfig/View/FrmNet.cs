@@ -238,8 +238,6 @@ namespace JYNetConfig.View
                 model.conntime = Convert.ToUInt16(txtConntime.Text);
                 model.netchannel = (byte)GetCheckListBox(cbxNetChannel);
                 model.serialchannel = (byte)GetCheckListBox(cbxSerialChannel);
-                model.netchannel = (byte)GetCheckListBox(cbxNetChannel);
-                model.serialchannel = (byte)GetCheckListBox(cbxSerialChannel);
 
                 listsocketmodel[cbxChannel.SelectedIndex] = model;
                 ShowDataTable(cbxChannel.SelectedIndex, model);
@@ -345,28 +343,27 @@ namespace JYNetConfig.View
                 // The list is fetched again on every refresh, so the form follows whatever list
                 // the shared model holds now. Edits write into that same shared list object.
                 listsocketmodel = JYCommon.SysRun.svr.clientinfo.model.SocketModel;
-                var models = listsocketmodel;
-                if (models == null)
+                if (listsocketmodel == null)
                 {
-                    models = listsocketmodel = JYCommon.SysRun.svr.clientinfo.model.SocketModel = new List<JYModel.CSocketConfigModel>();
+                    listsocketmodel = JYCommon.SysRun.svr.clientinfo.model.SocketModel = new List<JYModel.CSocketConfigModel>();
                 }
                 // A wrong-sized list is cleared in place, so the shared list is reset to defaults
                 // too. A null list is replaced by a new one, which the shared model holds too.
-                if (models.Count != JYModel.CSocketConfigModel.socketnum)
+                if (listsocketmodel.Count != JYModel.CSocketConfigModel.socketnum)
                 {
-                    models.Clear();
+                    listsocketmodel.Clear();
                     for (int i = 0; i < JYModel.CSocketConfigModel.socketnum; i++)
                     {
-                        models.Add(new JYModel.CSocketConfigModel());
+                        listsocketmodel.Add(new JYModel.CSocketConfigModel());
                     }
                 }
                 dgvmain.Rows.Clear();
                 for (int i = 0; i < JYModel.CSocketConfigModel.socketnum; i++)
                 {
                     dgvmain.Rows.Add();
-                    ShowDataTable(i, models[i]);
+                    ShowDataTable(i, listsocketmodel[i]);
                 }
-                ShowModel(models[cbxChannel.SelectedIndex]);
+                ShowModel(listsocketmodel[cbxChannel.SelectedIndex]);
             }
             catch (Exception)
             {

@@ -40,15 +40,15 @@ namespace JYNetConfig.View
         }
         private void ShowThreadInfo()
         {
-            Action udpr = new Action(ShowInfo);
+            Action show = new Action(ShowInfo);
             // Invoke blocks the raising thread until ShowInfo has run on the UI thread.
             if (this.InvokeRequired)
             {
-                this.Invoke(udpr);
+                this.Invoke(show);
             }
             else
             {
-                udpr();
+                show();
             }
         }
         /// <summary>
@@ -225,19 +225,18 @@ namespace JYNetConfig.View
             try
             {
                 listserialmodel = SysRun.svr.clientinfo.model.SerialConfig;
-                List<CSerialConfigModel> list = SysRun.svr.clientinfo.model.SerialConfig;
-                if (list == null)
+                if (listserialmodel == null)
                 {
-                    list = listserialmodel = SysRun.svr.clientinfo.model.SerialConfig = new List<CSerialConfigModel>();
+                    listserialmodel = SysRun.svr.clientinfo.model.SerialConfig = new List<CSerialConfigModel>();
                 }
                 // Any count other than five is replaced with five default models; the list is
                 // shared, so this resets it for every other user.
-                if (list.Count != 5)
+                if (listserialmodel.Count != 5)
                 {
-                    list.Clear();
+                    listserialmodel.Clear();
                     for (int i = 0; i < 5; i++)
                     {
-                        list.Add(new CSerialConfigModel());
+                        listserialmodel.Add(new CSerialConfigModel());
                     }
                 }
                 // Rows must exist before ShowDataTable, which returns early when the row index is
@@ -246,9 +245,9 @@ namespace JYNetConfig.View
                 for (int i = 0; i < 5; i++)
                 {
                     dgvmain.Rows.Add();
-                    ShowDataTable(i, list[i]);
+                    ShowDataTable(i, listserialmodel[i]);
                 }
-                ShowModel(list[cbxChannel.SelectedIndex]);
+                ShowModel(listserialmodel[cbxChannel.SelectedIndex]);
             }
             catch (Exception)
             {
